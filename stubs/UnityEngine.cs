@@ -124,22 +124,9 @@ public static int height => 480;
 
 // the prefs Unity keeps on disk between runs: PlayerPrefs.txt in the working directory, a "key=value" a line
 public static class PlayerPrefs {
-static Dictionary<string, int> store;
-
-static Dictionary<string, int> prefs {
-get {
-if (store == null) {
-store = new Dictionary<string, int>();
-if (File.Exists("PlayerPrefs.txt")) {
-foreach (var line in File.ReadAllLines("PlayerPrefs.txt")) {
-var pair = line.Split('=', 2);
-store[pair[0]] = int.Parse(pair[1]);
-}
-}
-}
-return store;
-}
-}
+static Dictionary<string, int> prefs = File.Exists("PlayerPrefs.txt")
+? File.ReadAllLines("PlayerPrefs.txt").Select(line => line.Split('=', 2)).ToDictionary(pair => pair[0], pair => int.Parse(pair[1]))
+: new Dictionary<string, int>();
 
 public static int GetInt(string key) {
 return prefs.TryGetValue(key, out var value) ? value : 0;
