@@ -16,7 +16,7 @@ Admob.showInterstitial = false;
 Console.SetOut(screen);
 }
 
-// what the last OnGUI wrote
+// what the screen wrote since the last call
 string[] drawn() {
 var lines = screen.ToString().Split('\n', StringSplitOptions.RemoveEmptyEntries);
 screen.GetStringBuilder().Clear();
