@@ -8,8 +8,8 @@ public Texture levelback;
 public AudioClip buttonclik;
 public int counter;
 
-private float sw = Screen.width;
-private float sh = Screen.height;
+private float sw;
+private float sh;
 
 // Use this for initialization
 void Start () {
@@ -22,6 +22,8 @@ void Update () {
 }
 
 void OnGUI(){
+sw = Screen.width;
+sh = Screen.height;
 GUI.skin = mySkin;
 
 

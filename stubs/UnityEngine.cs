@@ -116,10 +116,10 @@ return Event.current != null && position.Contains(Event.current.mousePosition);
 }
 }
 
-// a phone held sideways
+// a phone held sideways; turned, it swaps the two
 public static class Screen {
-public static int width => 800;
-public static int height => 480;
+public static int width = 800;
+public static int height = 480;
 }
 
 // the prefs Unity keeps on disk between runs: PlayerPrefs.txt in the working directory, a "key=value" a line

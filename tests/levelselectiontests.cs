@@ -11,6 +11,8 @@ StringWriter screen = new StringWriter();
 
 public levelselectiontests() {
 PlayerPrefs.DeleteAll();
+Screen.width = 800;
+Screen.height = 480;
 menuback.loadbar = false;
 Admob.showInterstitial = false;
 Console.SetOut(screen);
@@ -43,6 +45,12 @@ go.SendMessage("OnGUI");
 var lines = drawn();
 Assert.Contains("button \"2\" " + place(2), lines);
 Assert.DoesNotContain("draw locker " + place(2), lines);
+
+// the phone turned upright: the page fills the new screen
+Screen.width = 480;
+Screen.height = 800;
+go.SendMessage("OnGUI");
+Assert.Contains("draw levelback (0, 0, 480x800)", drawn());
 }
 
 [Fact]
